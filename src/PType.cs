@@ -1,0 +1,8 @@
+/// <summary>
+/// Kinds of purchasable product.
+/// </summary>
+public enum PType {
+	Consumable,
+	NonConsumable,
+	Subscription
+}
