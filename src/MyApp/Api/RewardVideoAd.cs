@@ -91,10 +91,10 @@ namespace MyApp.Api {
       }
     }
 
-    /// <summary>
-    /// Does nothing here; the user id is not passed on to the client.
-    /// </summary>
     public void SetUserId(String userId) {
+      if (client != null) {
+        client.SetUserId(userId);
+      }
     }
 
     public event EventHandler<EventArgs> OnAdLoaded;
