@@ -12,10 +12,11 @@ public static class Program {
     MyAppClientFactory.BannerAd = new BannerAdClient();
     MyAppClientFactory.InterstitialAd = new InterstitialAdClient();
     MyAppClientFactory.RewardVideoAd = new RewardVideoAdClient(new Reward { Type = "coin", Amount = 10 });
+    MyAppClientFactory.SdkProxy = new SdkProxyClient();
 
-    // RewardVideoAd.Instance reads the factory at first access, which comes after the registration
-    // above.
+    // The singletons read the factory at first access, which comes after the registration above.
     PlayAds();
+    PlayPayments();
   }
 
   private static void PlayAds() {
@@ -51,6 +52,21 @@ public static class Program {
     video.SetUserId("player-1");
     video.LoadAd();
     video.ShowAd();
+  }
+
+  private static void PlayPayments() {
+    var sdk = SdkProxy.Instance;
+    sdk.OnPaySuccess += Print("paid");
+    sdk.OnPayFailure += PrintFailure("pay failed");
+    sdk.OnExcodeSuccess += PrintReward("code redeemed");
+    sdk.OnExcodeFailure += PrintFailure("code redemption failed");
+    sdk.OnExitConfirm += Print("exit confirmed");
+    sdk.OnExitCancel += Print("exit cancelled");
+    sdk.Init();
+    sdk.Pay(1, "Gold", 600);
+    sdk.CheckPay(1);
+    sdk.ExCode();
+    sdk.Exit();
   }
 
   private static EventHandler<EventArgs> Print(string name) {
